@@ -1,0 +1,11 @@
+namespace NotReallyAGamer;
+
+/// <summary>
+/// These constants are not referenced by the plugin attribute shown.
+/// </summary>
+public static class PluginInfo
+{
+    public const string PLUGIN_GUID = "notreallyagamer";
+    public const string PLUGIN_NAME = "notreallyagamer";
+    public const string PLUGIN_VERSION = "1.0.0";
+}
