@@ -6,7 +6,7 @@ namespace NotReallyAGamer;
 
 /// <summary>
 /// BepInEx loads the plugin by this attribute; the GUID here differs from PluginInfo.PLUGIN_GUID,
-/// which nothing shown uses.
+/// which nothing uses.
 /// </summary>
 [BepInPlugin("com.zenvazo.notreallyagamer", "notreallyagamer", "1.0.0")]
 public class Plugin : BaseUnityPlugin

@@ -1,7 +1,7 @@
 namespace NotReallyAGamer;
 
 /// <summary>
-/// These constants are not referenced by the plugin attribute shown.
+/// These constants are not referenced by the plugin attribute.
 /// </summary>
 public static class PluginInfo
 {
